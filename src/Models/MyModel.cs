@@ -9,7 +9,7 @@ namespace TestKendo.Models
         /// <summary>
         /// Grid
         /// </summary>
-        public IEnumerable<MyDataRow> Data { get; set; }
+        public List<MyDataRow> Data { get; set; }
 
         /// <summary>
         /// Main Combo
