@@ -1,0 +1,1 @@
+<%@ Application Inherits="TestKendo.MvcApplication" Language="C#" %>
