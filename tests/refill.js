@@ -1,4 +1,4 @@
-// Picks "Main 3" in row 1 in headless Chromium and prints row 1's sub options once the page has refilled them.
+// Picks "Main 3" in row 1 in headless Chromium and prints row 1's one sub option once the page has refilled it.
 const { chromium } = require('playwright-core');
 (async () => {
   const browser = await chromium.launch({ executablePath: '/usr/bin/chromium', args: ['--no-sandbox'] });

@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the site as start.sh does, sends real requests to it with curl and checks the answers.
+# Starts the site with start.sh, sends it real requests with curl and headless Chromium, and checks the answers.
 cd "$(dirname "$0")/.."
 url=http://127.0.0.1:8080
 # The browser test's Chromium and playwright-core, installed before start.sh takes apt's lock.
