@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
@@ -34,9 +33,9 @@ namespace TestKendo.Controllers
             #region  Grid
             model.Data = new List<MyDataRow>();
 
-            model.Data.Add(new MyDataRow { seq = 1, Main_combo_seq = Convert.ToInt32(1), Sub_combo_seq = Convert.ToInt32(1) });
-            model.Data.Add(new MyDataRow { seq = 2, Main_combo_seq = Convert.ToInt32(2), Sub_combo_seq = Convert.ToInt32(2) });
-            model.Data.Add(new MyDataRow { seq = 3, Main_combo_seq = Convert.ToInt32(3), Sub_combo_seq = Convert.ToInt32(3) });
+            model.Data.Add(new MyDataRow { seq = 1, Main_combo_seq = 1, Sub_combo_seq = 1 });
+            model.Data.Add(new MyDataRow { seq = 2, Main_combo_seq = 2, Sub_combo_seq = 2 });
+            model.Data.Add(new MyDataRow { seq = 3, Main_combo_seq = 3, Sub_combo_seq = 3 });
             #endregion
 
             return View(model);
